@@ -277,8 +277,8 @@ public class BuildTableTop : MonoBehaviour
 		// The buttons are enabled only after their 1 s elastic tween, so they cannot be tapped
 		// while still moving.
 		yield return new WaitForSeconds(1f);
-		GameObject.Find("btnHome").AddComponent<ButtonEffect>();
-		GameObject.Find("btnReload").AddComponent<ButtonEffect>();
+		GameObject.Find("btnHome").AddComponent<ScaleBtnEffect>();
+		GameObject.Find("btnReload").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("btnHome").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("btnReload").GetComponent<tk2dButton>().enabled = true;
 	}
@@ -408,6 +408,9 @@ public class BuildTableTop : MonoBehaviour
 	}
 
 	private void btnReload(){
+		// A replay is a new round, so log cutting and the legs level start again from their first run.
+		GameManager.Instance.count = 0;
+		GameManager.Instance.countLogCutting = 0;
 		Application.LoadLevel(2);
 	}
 	

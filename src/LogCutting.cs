@@ -21,7 +21,7 @@ public class LogCutting : MonoBehaviour {
 
 		count = 0;
 		// Incremented on every load, so the first run sees 1 and the reload from reloadLevel sees
-		// 2; any other value skips both branches in showMsg and placeLogPiece2.
+		// 2. A new round (MainMenu.Start, BuildTableTop.btnReload) sets it back to 0.
 		GameManager.Instance.countLogCutting ++;
 		btn.SetActive (false);
 

@@ -6,6 +6,8 @@ public class MainMenu : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GameManager.Instance.adCount = 0;
+		GameManager.Instance.count = 0;
+		GameManager.Instance.countLogCutting = 0;
 
 		// Buttons are disabled until every entrance tween has finished, so a press cannot leave
 		// the scene mid-animation.
@@ -20,7 +22,7 @@ public class MainMenu : MonoBehaviour {
 		iTween.MoveTo (GameObject.Find ("title"), iTween.Hash ("y",0.17f, "time",1.5f, "easetype",iTween.EaseType.easeOutElastic));
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("titleArrival").GetComponent<AudioSource>().Play ();
-		GameObject.Find ("title").AddComponent <ArrowEffect>();
+		GameObject.Find ("title").AddComponent <LeftArrowEffect>();
 
 		GameObject.Find ("btnArrival").GetComponent<AudioSource>().Play ();
 		iTween.MoveTo (GameObject.Find ("btnStart"), iTween.Hash ("x",-0.1095776f, "time",1.5f, "easetype",iTween.EaseType.easeOutElastic));
@@ -32,7 +34,7 @@ public class MainMenu : MonoBehaviour {
 		GameObject.Find ("btnArrival").GetComponent<AudioSource>().Play ();
 		iTween.MoveTo (GameObject.Find ("btnLikeus"), iTween.Hash ("x",-3.99f, "time",1f, "easetype",iTween.EaseType.easeOutElastic));
 		yield return new WaitForSeconds (0.8f);
-		GameObject.Find ("btnLikeus").AddComponent <ButtonEffect>();
+		GameObject.Find ("btnLikeus").AddComponent <ScaleBtnEffect>();
 
 		GameObject.Find ("btnStart").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("btnLikeus").GetComponent<tk2dButton> ().enabled = true;

@@ -32,7 +32,7 @@ public class MakeLegs : MonoBehaviour {
 			GameObject.Find("btnMachine").GetComponent<tk2dButton>().enabled=true;
 
 		}
-		// Any count above 2 matches neither branch, so the machine button would stay disabled.
+		// A new round (MainMenu.Start, BuildTableTop.btnReload) sets the count back to 0.
 		if(GameManager.Instance.count==2){
 			GameObject.Find("ind1").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 			GameObject.Find("btnMachine").GetComponent<tk2dButton>().enabled=true;
