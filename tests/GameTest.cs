@@ -9,7 +9,7 @@ using Xunit;
 
 /// <summary>
 /// Runs the game through the start's own commands, with the printed output captured, from a
-/// fresh round.
+/// fresh round with an interstitial loaded, as when the game starts.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
@@ -22,6 +22,7 @@ public abstract class GameTest : IDisposable
 		GameManager.Instance.adCount = 0;
 		GameManager.Instance.count = 0;
 		GameManager.Instance.countLogCutting = 0;
+		ShowAds.Instance.InitializeAdmobInterstitial();
 	}
 
 	public void Dispose()
