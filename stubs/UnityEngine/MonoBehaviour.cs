@@ -135,7 +135,6 @@ namespace UnityEngine
 		internal static void RunFrame()
 		{
 			frame++;
-			Time.time += FrameTime;
 
 			while (starting.Exists(Alive))
 			{

@@ -116,8 +116,6 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time;
-
 		public static float deltaTime
 		{
 			get { return Scene.FrameTime; }
