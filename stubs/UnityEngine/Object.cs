@@ -127,6 +127,15 @@ namespace UnityEngine
 		/// </summary>
 		public void SendMessage(string methodName)
 		{
+			if (!CallScripts(methodName))
+			{
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			}
+		}
+
+		/// <summary>Calls the method on each script of the object that has it; false if none has.</summary>
+		internal bool CallScripts(string methodName)
+		{
 			bool received = false;
 			foreach (MonoBehaviour script in GetAll<MonoBehaviour>())
 			{
@@ -137,10 +146,7 @@ namespace UnityEngine
 					script.Call(method);
 				}
 			}
-			if (!received)
-			{
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-			}
+			return received;
 		}
 
 		/// <summary>

@@ -154,17 +154,9 @@ namespace UnityEngine
 		private static void Mouse(GameObject part, string message)
 		{
 			Collider2D collider = (Collider2D)part.Get(typeof(Collider2D));
-			if (collider == null || !collider.enabled || !Scene.objects.Contains(part))
+			if (collider != null && collider.enabled && Scene.objects.Contains(part))
 			{
-				return;
-			}
-			foreach (MonoBehaviour script in part.GetAll<MonoBehaviour>())
-			{
-				System.Reflection.MethodInfo method = Scene.Method(script.GetType(), message);
-				if (method != null)
-				{
-					script.Call(method);
-				}
+				part.CallScripts(message);
 			}
 		}
 
