@@ -51,6 +51,15 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
+	public void AClickRightAfterALoadReachesTheLevelAfterItsStart()
+	{
+		Run("load 0", "click btnStart", "wait 1");
+		Assert.Contains("button=disabled", Show("btnStart"));
+		Run("load 2", "click nextButton", "wait 1");
+		Assert.Equal(new[] { 0, 2 }, Levels);
+	}
+
+	[Fact]
 	public void TheLoadingScreenLoadsAFreshInterstitialForItsSecondPassWhichLoadsTheTable()
 	{
 		Run("load 1", Steps.Loading, "load 9", Steps.Frame, Steps.Next, Steps.Loading);

@@ -132,10 +132,9 @@ namespace UnityEngine
 			Player.SetUp(level);
 		}
 
-		internal static void RunFrame()
+		/// <summary>Runs Start of the scripts that have not started, as the engine does before a frame's input.</summary>
+		internal static void StartNew()
 		{
-			frame++;
-
 			while (starting.Exists(Alive))
 			{
 				foreach (MonoBehaviour script in starting.FindAll(Alive))
@@ -149,6 +148,12 @@ namespace UnityEngine
 					}
 				}
 			}
+		}
+
+		internal static void RunFrame()
+		{
+			frame++;
+			StartNew();
 
 			foreach (string phase in new[] { "FixedUpdate", "Update" })
 			{

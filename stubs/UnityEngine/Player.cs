@@ -116,6 +116,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Click(string name)
 		{
+			Scene.StartNew();
 			GameObject go = Lookup(name);
 			tk2dButton tk2d = (tk2dButton)go.Get(typeof(tk2dButton));
 			Button button = (Button)go.Get(typeof(Button));
@@ -136,6 +137,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Drag(string name, string target, float seconds = 0.1f)
 		{
+			Scene.StartNew();
 			GameObject part = Lookup(name);
 			string[] xy = target.Split(',');
 			Vector3 goal = xy.Length == 2 ? new Vector3(Number(xy[0]), Number(xy[1]), 0f) : Lookup(target).transform.position;
