@@ -100,6 +100,9 @@ public class PaintWood : MonoBehaviour {
 	void btnPipe()
 	{
 		iTween.Stop(GameObject.Find("pipe"));
+		// The stop can leave the pipe mid-pulse, and the next plank's ScaleBtnEffect grows from the
+		// scale it finds, so the pipe goes back to its normal size.
+		GameObject.Find("pipe").transform.localScale = new Vector2(1f,1f);
 		// Disabling the pipe here stops a second tap from starting another paint run on the same
 		// plank.
 		GameObject.Find("pipe").GetComponent<tk2dButton>().enabled=false; 

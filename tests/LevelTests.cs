@@ -46,6 +46,7 @@ public class LevelTests : GameTest
 			Assert.Contains("sprite=painted_plank", Show("plank" + i));
 		}
 		Assert.Contains("position=(-3.74, -2.3) scale=(0.4, 0.5)", Show("plank4"));
+		Assert.Contains("scale=(1, 1)", Show("pipe"));
 		Run(Steps.Next);
 		Assert.Equal(4, Application.loadedLevel);
 	}
