@@ -273,7 +273,7 @@ public class BuildTableTop : MonoBehaviour
 		yield return new WaitForSeconds(2.9f);
 		ShowAds.Instance.ShowChartboost();
 		iTween.MoveTo(GameObject.Find("btnHome"),iTween.Hash("y",-0.13f,"time",1f,"easetype",iTween.EaseType.easeOutElastic));	
-		iTween.MoveTo(GameObject.Find("btnReload"),iTween.Hash("x",(float)(0- 0.44f),"time",1f,"easetype",iTween.EaseType.easeOutElastic));	
+		iTween.MoveTo(GameObject.Find("btnReload"),iTween.Hash("x",-0.44f,"time",1f,"easetype",iTween.EaseType.easeOutElastic));	
 		// The buttons are enabled only after their 1 s elastic tween, so they cannot be tapped
 		// while still moving.
 		yield return new WaitForSeconds(1f);
@@ -360,24 +360,24 @@ public class BuildTableTop : MonoBehaviour
 		GameObject.Find("nailMachine").GetComponent<AudioSource>().Play();
 		GameObject.Find("nail12").transform.localScale= new Vector2(1,1);
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",(float)(0 - 1.51f), "time", 0.5f, "easetype",iTween.EaseType.linear));	
+		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",-1.51f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("nailMachine").GetComponent<AudioSource>().Play();
 		GameObject.Find("nail13").transform.localScale= new Vector2(1,1);
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",(float)(0 -2.69f), "time", 0.5f, "easetype",iTween.EaseType.linear));	
+		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",-2.69f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("nailMachine").GetComponent<AudioSource>().Play();
 		GameObject.Find("nail14").transform.localScale= new Vector2(1,1);
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",(float)(0 -3.9f), "time", 0.5f, "easetype",iTween.EaseType.linear));	
+		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",-3.9f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("nailMachine").GetComponent<AudioSource>().Play();
 		GameObject.Find("nail15").transform.localScale= new Vector2(1,1);
 		yield return new WaitForSeconds(0.5f);
 		// The machine faces its normal way again for the last side, nails 16 to 18.
 		GameObject.Find("machine").transform.localScale = new Vector2(1,1);
-		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",(float)(0 - 3.49f),"y",-1.77f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
+		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",-3.49f,"y",-1.77f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("nailMachine").GetComponent<AudioSource>().Play();
 		GameObject.Find("nail16").transform.localScale= new Vector2(1,1);
@@ -393,9 +393,9 @@ public class BuildTableTop : MonoBehaviour
 		GameObject.Find("nail18").transform.localScale= new Vector2(1,1);
 		yield return new WaitForSeconds(0.5f);
 		// The machine leaves to the left so it is off the board before the ball frame slides in.
-		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",(float)(0- 5.87f), "time", 0.5f, "easetype",iTween.EaseType.linear));	
+		iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("x",-5.87f, "time", 0.5f, "easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo(GameObject.Find ("ballFrame"),iTween.Hash("x",(float)(0 -3.23f),"time",1.0f,"easetype",iTween.EaseType.linear));	
+		iTween.MoveTo(GameObject.Find ("ballFrame"),iTween.Hash("x",-3.23f,"time",1.0f,"easetype",iTween.EaseType.linear));	
 		yield return new WaitForSeconds(1.0f);
 		GameObject.Find("ballFrame").AddComponent<Drag>();
 		GameObject.Find("ballFrame").AddComponent<ScaleBtnEffect>();
