@@ -8,7 +8,7 @@ public class PlayerController : MonoBehaviour {
 	/// 1 while the saw is pressed and 0 once released. It is also the rightward speed in units per
 	/// second.
 	/// </summary>
-	private int num;
+	private int speed;
 	// Use this for initialization
 	void Start () {
 		rb2d = GetComponent<Rigidbody2D>();
@@ -16,9 +16,9 @@ public class PlayerController : MonoBehaviour {
 	
 	// Each physics step..
 	void FixedUpdate () {
-		rb2d.velocity = new Vector2(num,0f);
+		rb2d.velocity = new Vector2(speed,0f);
 
-		if(num ==1)
+		if(speed ==1)
 		{
 			// The isPlaying check starts the sound and blade once, not on every physics step.
 			if(!GameObject.Find("cutterSound").GetComponent<AudioSource>().isPlaying)
@@ -39,7 +39,7 @@ public class PlayerController : MonoBehaviour {
 		
 		// Runs on every physics step while released, keeping sound, sawdust and blade stopped and
 		// the hint shown.
-		if(num==0)
+		if(speed==0)
 		{
 			GameObject.Find("cutterSound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("wood_particle").GetComponent<ParticleSystem>().Stop();
@@ -52,12 +52,12 @@ public class PlayerController : MonoBehaviour {
 
 	public void up()
 	{
-		num =0;
+		speed =0;
 	}
 	
 	public void down()
 	{
-		num = 1;
+		speed = 1;
 	}
 
 	void rotateBlade()
