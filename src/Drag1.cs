@@ -27,7 +27,7 @@ public class Drag1 : MonoBehaviour
 		// Stores the gap between the object and the press point, so the object does not jump onto
 		// the pointer.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, screenPoint.y, screenPoint.z));
-		UnityEngine.Debug.Log(string.Format("Object.transform.postion=" + gameObject.transform.transform.position));
+		UnityEngine.Debug.Log(string.Format("Object.transform.postion=" + gameObject.transform.position));
 		UnityEngine.Debug.Log(string.Format("OFFSET=" + offset));
 		UnityEngine.Debug.Log(string.Format("inputPoint=" + new Vector2(Input.mousePosition.x, Input.mousePosition.y)));
 		UnityEngine.Debug.Log(string.Format("camerapoint=" + Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, screenPoint.y, Input.mousePosition.z))));

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class ScaleBtnEffect : MonoBehaviour
 {
-	public ScaleBtnEffect()
-	{
-	}
-
 	// Use this for initialization
 	private void Start()
 	{
