@@ -58,22 +58,22 @@ public class Drag1 : MonoBehaviour
 	{
 		// Only the pointer's x is used. y and z come from screenPoint, as in OnMouseDown, so the
 		// stored offset still matches.
-		Vector3 position = new Vector3(Input.mousePosition.x, this.screenPoint.y, this.screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-		gameObject.transform.position = vector;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, this.screenPoint.y, this.screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + this.offset;
+		gameObject.transform.position = curPosition;
 
 		if(gameObject.transform.name == "blade")
 		{
 			GameObject rect = GameObject.Find("rect");
 			// Carving happens only strictly inside rect's renderer bounds. Anywhere else the
 			// particles stop.
-			if(vector.x>rect.GetComponent<Renderer>().bounds.min.x)
+			if(curPosition.x>rect.GetComponent<Renderer>().bounds.min.x)
 			{
-				if(vector.x<rect.GetComponent<Renderer>().bounds.max.x)
+				if(curPosition.x<rect.GetComponent<Renderer>().bounds.max.x)
 				{
-					if(vector.y>rect.GetComponent<Renderer>().bounds.min.y)
+					if(curPosition.y>rect.GetComponent<Renderer>().bounds.min.y)
 					{
-						if(vector.y<rect.GetComponent<Renderer>().bounds.max.y)
+						if(curPosition.y<rect.GetComponent<Renderer>().bounds.max.y)
 						{
 							// Each drag frame raises stick alpha by 0.003 and lowers rawStick by
 							// 0.002. Starting from 0, stick needs about 300 frames to reach 0.9,
